@@ -94,7 +94,7 @@ namespace  JSEmanaged
             int inPunchAllowed);
 
         [DllImport(JSE_DLL_PATH, CharSet = CharSet.Unicode, EntryPoint = "JSE_Interface_AddPaper")]
-        private static extern bool JSE_Interface_AddPaper(
+        private static extern int JSE_Interface_AddPaper(
             [MarshalAs(UnmanagedType.LPWStr)] string inPaperName,
             [MarshalAs(UnmanagedType.LPWStr)] string inColor,
             [MarshalAs(UnmanagedType.LPWStr)] string inType,
@@ -466,7 +466,7 @@ namespace  JSEmanaged
         /// <param name="inPrecollated"></param>
         /// <param name="inPunchAllowed"></param>
         /// <returns></returns>
-        public bool AddPaper(string inPaperName,
+        public int AddPaper(string inPaperName,
                                     string inColor,
                                     string inType,
                                     float inWidth,
@@ -650,7 +650,7 @@ namespace  JSEmanaged
         {
             int loaded = 0;
             bool wasLoaded = false;
-            int idotcat = inFileName.LastIndexOf("\\");
+            int idotcat = inFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string auxStrName = inFileName.Remove(idotcat, inFileName.Length - idotcat);
             string auxStrName2 = inFileName.Remove(0, idotcat + 1);
             int idot = auxStrName2.LastIndexOf(".");
@@ -658,8 +658,8 @@ namespace  JSEmanaged
             {
                 auxStrName2 = auxStrName2.Remove(idot, auxStrName2.Length - idot);
             }
-            string fileNameAsrr = auxStrName + "\\" + auxStrName2 + ".cat.atr";
-            string fileNameDef = auxStrName + "\\" + auxStrName2 + ".def";
+            string fileNameAsrr = auxStrName + System.IO.Path.DirectorySeparatorChar + auxStrName2 + ".cat.atr";
+            string fileNameDef = auxStrName + System.IO.Path.DirectorySeparatorChar + auxStrName2 + ".def";
             if (IsFileWinCompatible(inFileName) == true &&
                 IsFileWinCompatible(fileNameAsrr) == true &&
                 IsFileWinCompatible(fileNameDef) == true)

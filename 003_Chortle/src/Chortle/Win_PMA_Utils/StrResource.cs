@@ -8,7 +8,7 @@ namespace Win_PMA_Utils
 {
 	public class StrResource
 	{
-		private static Assembly rsrcAssembly = Assembly.LoadFrom(Application.StartupPath+"\\Win_PMA_Resources.dll");
+		private static Assembly rsrcAssembly = Assembly.LoadFrom(System.IO.Path.Combine(Application.StartupPath, "Win_PMA_Resources.dll"));
 		private static ResourceManager rsmMessage=GetManager(rsrcAssembly, @"\S*.Win_Message\S*.resources");
 		private static ResourceManager rsmLabel=GetManager(rsrcAssembly, @"\S*.Win_Label\S*.resources");
 

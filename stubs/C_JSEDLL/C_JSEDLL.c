@@ -213,7 +213,7 @@ static int fields(char *line, char **f, int want)
 enum { DEFINITIONS, ATTRIBUTES, PAPERS };
 
 /* Reads one catalog file into c; returns 0 or the JSE_Error. */
-static int parse(char *text, int which, Catalog *c, const char *language)
+static int parse(char *text, int which, Catalog *c, const char *language, int *warning)
 {
 	char *save, *line, *f[8];
 	int first = 1, kind, d;
@@ -236,7 +236,7 @@ static int parse(char *text, int which, Catalog *c, const char *language)
 		} else {
 			if (!fields(line, f, 8)) return MediaFileLineDescriptionError;
 			if ((d = findDef(c, f[1])) < 0) return MediaFilePaperNotFoundError;
-			if (findAttr(c, COLOR, f[2]) < 0 || findAttr(c, TYPE, f[3]) < 0) lastWarning = MediaFileContentError;
+			if (findAttr(c, COLOR, f[2]) < 0 || findAttr(c, TYPE, f[3]) < 0) *warning = MediaFileContentError;
 			if (!addPaper(c, f[0], d, f[2], f[3], atoi(f[4]), atoi(f[5]), atoi(f[6]), atoi(f[7]))) return eBufferSizeOverflow;
 		}
 	}
@@ -248,16 +248,17 @@ static int load(const wchar16 *inFileName, const char *language)
 {
 	static const char *ext[] = { ".def", ".cat.atr", "" };
 	char file[4096], path[4200], *text;
-	int which, err = 0;
+	int which, err = 0, warning = 0;
 	FROM16(inFileName, file);
 	memset(&loading, 0, sizeof loading);
 	for (which = DEFINITIONS; which <= PAPERS && !err; which++) {
 		companion(file, ext[which], path, sizeof path);
 		text = readText(which == PAPERS ? file : path);
-		err = text ? parse(text, which, &loading, language) : MediaFileOpenError;
+		err = text ? parse(text, which, &loading, language, &warning) : MediaFileOpenError;
 		free(text);
 	}
 	if (err) return fail(err);
+	if (warning) lastWarning = warning;
 	cat = loading;
 	return 1;
 }

@@ -162,6 +162,12 @@ public class JseCatalogTests : IDisposable
         new JSE(file, "en", false);
         Assert.Equal(2, jse.GetNumOfMedia());
         new JSE();
+        string cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = dir;
+        try { Assert.True(jse.LoadCatalogSafe("shop.cat")); }
+        finally { Environment.CurrentDirectory = cwd; }
+        Assert.Equal(2, jse.GetNumOfMedia());
+        new JSE();
         new JSE(file, "fr", false);
         Assert.Equal((int)JSE_Error.MediaFileLanguageError, jse.GetLastError());
         Assert.Equal(1, jse.GetNumOfMedia());

@@ -651,7 +651,7 @@ namespace  JSEmanaged
             int loaded = 0;
             bool wasLoaded = false;
             int idotcat = inFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-            string auxStrName = inFileName.Remove(idotcat, inFileName.Length - idotcat);
+            string auxStrName = idotcat >= 0 ? inFileName.Remove(idotcat, inFileName.Length - idotcat) : ".";
             string auxStrName2 = inFileName.Remove(0, idotcat + 1);
             int idot = auxStrName2.LastIndexOf(".");
             if (idot >= 0)

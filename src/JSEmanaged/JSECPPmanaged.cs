@@ -471,7 +471,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE Document exit.
 	/// </summary>
-	internal enum GALNELIOPeDoccumentExit{
+	internal enum PeDoccumentExit{
 		ePeOutputTop = 1,
 		ePeOutputStapler = 2,
 		ePeOutputStacker = 3,
@@ -484,7 +484,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE Commands.
 	/// </summary>
-	internal enum GALNELIOPeCommand{
+	internal enum PeCommand{
 		ePeOthers = 0,
 		ePeSubstitute = 1,
 		ePeSubstituteRange = 2,
@@ -504,7 +504,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE Plex.
 	/// </summary>
-	internal enum GALNELIOPePlex{
+	internal enum PePlex{
 		ePePlexSimplex = 1,
 		ePePlexTumble = 2,
 		ePePlexBarrel = 3,
@@ -515,7 +515,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE postprocess.
 	/// </summary>
-	internal enum GALNELIOPeProcess{
+	internal enum PeProcess{
 		ePePostProcessNone = 1,
 		ePePostProcessFeature1 = 2,
 		ePePostProcessFeature2 = 3,
@@ -525,7 +525,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE rotation.
 	/// </summary>
-	internal enum GALNELIOPeRotation{
+	internal enum PeRotation{
 		ePeRotate0 = 1,
 		ePeRotate90 = 2,
 		ePeRotate180 = 3,
@@ -535,7 +535,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// PE staple.
 	/// </summary>
-	internal enum GALNELIOPeStaple{
+	internal enum PeStaple{
 		ePeStapleNone = 1,
 		ePeStapleTop = 2,
 		ePeStapleBottom = 3,
@@ -572,7 +572,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// peforce.
 	/// </summary>
-	internal enum GALNELIOPeforce{
+	internal enum Peforce{
 		ePeforceFront = 1,
 		ePeforceBack = 2
 	};
@@ -961,7 +961,7 @@ namespace JSEmanaged
 	/// <summary>
 	/// Feature.
 	/// </summary>
-	internal enum GALNELIOFeature{
+	internal enum Feature{
 		eCopyCount							= 0x000,
 		eBodyPaperSelection					= 0x001,
 		ePrintingModeSelection				= 0x002,

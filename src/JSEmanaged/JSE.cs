@@ -24,7 +24,7 @@ namespace  JSEmanaged
         // </remarks>
         public JSE()
         {
-            this.EmulationMode = 1;
+            this.EmulationMode = (int)Emulation.eJobEmulationPostScript;
             JSE_Interface_Init_PaperCatDefault();
         }
 
@@ -41,7 +41,7 @@ namespace  JSEmanaged
         public JSE(string paperCatFileName, string language, bool inCatLock)
         {
             JSE_Interface_Init_PaperCatWithPath(paperCatFileName, language,inCatLock);
-            this.EmulationMode = 1;
+            this.EmulationMode = (int)Emulation.eJobEmulationPostScript;
         }
 
         [DllImport(JSE_DLL_PATH, CharSet = CharSet.Unicode, EntryPoint = "JSE_Interface_Init_PaperCatDefault")]
@@ -240,7 +240,7 @@ namespace  JSEmanaged
                 if (errCodeForPaper == 0)
                 {
                     mvarBodypaper = value;
-                    JSE_Interface_SetJobFeatureString(1, mvarBodypaper);
+                    JSE_Interface_SetJobFeatureString((int)Feature.eBodyPaperSelection, mvarBodypaper);
                 }
                 else
                 {
@@ -260,7 +260,7 @@ namespace  JSEmanaged
                 if (errCodePlex == 0)
                 {
                     mvarPlex = value;
-                    JSE_Interface_SetJobFeatureValue(2, mvarPlex);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.ePrintingModeSelection, mvarPlex);
                 }
                 else
                 {
@@ -280,7 +280,7 @@ namespace  JSEmanaged
                 if (errCodeCopy == 0)
                 {
                     mvarCopyCount = value;
-                    JSE_Interface_SetJobFeatureValue(0, mvarCopyCount);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.eCopyCount, mvarCopyCount);
                 }
                 else
                 {
@@ -302,7 +302,7 @@ namespace  JSEmanaged
                 if (errCodeDocExit == 0)
                 {
                     mvarDoccumentExit = value;
-                    JSE_Interface_SetJobFeatureValue(10, mvarDoccumentExit);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.eDocumentExitSelection, mvarDoccumentExit);
                 }
                 else
                 {
@@ -324,7 +324,7 @@ namespace  JSEmanaged
                 if (errCodeStaple == 0)
                 {
                     mvarStaple = value;
-                    JSE_Interface_SetJobFeatureValue(11, mvarStaple);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.eStaplerSelection, mvarStaple);
                 }
                 else
                 {
@@ -345,7 +345,7 @@ namespace  JSEmanaged
                 if (errCodeSetColl == 0)
                 {
                     mvarCollate = value;
-                    JSE_Interface_SetJobFeatureValue(4, mvarCollate);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.eCollateCheck, mvarCollate);
                 }
                 else
                 {
@@ -366,7 +366,7 @@ namespace  JSEmanaged
                 if (errCodeSetEmulation == 0)
                 {
                     mvarEmulation = value;
-                    JSE_Interface_SetJobFeatureValue(2000, mvarEmulation);
+                    JSE_Interface_SetJobFeatureValue((int)Feature.eJobEmulationType, mvarEmulation);
 
                 }
                 else

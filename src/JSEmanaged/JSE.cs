@@ -650,18 +650,18 @@ namespace  JSEmanaged
         {
             int loaded = 0;
             bool wasLoaded = false;
-            int idotcat = inFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-            string auxStrName = idotcat >= 0 ? inFileName.Remove(idotcat, inFileName.Length - idotcat) : ".";
-            string auxStrName2 = inFileName.Remove(0, idotcat + 1);
-            int idot = auxStrName2.LastIndexOf(".");
+            int islash = inFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            string folderName = islash >= 0 ? inFileName.Remove(islash, inFileName.Length - islash) : ".";
+            string baseName = inFileName.Remove(0, islash + 1);
+            int idot = baseName.LastIndexOf(".");
             if (idot >= 0)
             {
-                auxStrName2 = auxStrName2.Remove(idot, auxStrName2.Length - idot);
+                baseName = baseName.Remove(idot, baseName.Length - idot);
             }
-            string fileNameAsrr = auxStrName + System.IO.Path.DirectorySeparatorChar + auxStrName2 + ".cat.atr";
-            string fileNameDef = auxStrName + System.IO.Path.DirectorySeparatorChar + auxStrName2 + ".def";
+            string fileNameAtr = folderName + System.IO.Path.DirectorySeparatorChar + baseName + ".cat.atr";
+            string fileNameDef = folderName + System.IO.Path.DirectorySeparatorChar + baseName + ".def";
             if (IsFileWinCompatible(inFileName) == true &&
-                IsFileWinCompatible(fileNameAsrr) == true &&
+                IsFileWinCompatible(fileNameAtr) == true &&
                 IsFileWinCompatible(fileNameDef) == true)
             {
                 loaded = JSE_Interface_LoadCatalogSafe(inFileName);
@@ -685,22 +685,22 @@ namespace  JSEmanaged
             byte[] charTest = new byte[1024];
             if (System.IO.File.Exists(inFileName) == true)
             {
-                System.IO.FileStream PathCSV = System.IO.File.Open(
+                System.IO.FileStream fileStream = System.IO.File.Open(
                    inFileName,
                    System.IO.FileMode.Open,
                    System.IO.FileAccess.Read);
-                PathCSV.Read(charTest, 0, 1024);
-                PathCSV.Close();
+                fileStream.Read(charTest, 0, 1024);
+                fileStream.Close();
 
-                if (charTest[0] == Convert.ToByte('\xfe') &&
-                    charTest[1] == Convert.ToByte('\xff'))
+                if (charTest[0] == 0xfe &&
+                    charTest[1] == 0xff)
                 {
                     blnFF = false;
                 }
-                if ((charTest[0] == Convert.ToByte('\xfe') &&
-                   charTest[1] == Convert.ToByte('\xff')) ||
-                   (charTest[0] == Convert.ToByte('\xff') &&
-                   charTest[1] == Convert.ToByte('\xfe')))
+                if ((charTest[0] == 0xfe &&
+                   charTest[1] == 0xff) ||
+                   (charTest[0] == 0xff &&
+                   charTest[1] == 0xfe))
                 {
                     blnUnicode = true;
                 }
@@ -710,8 +710,8 @@ namespace  JSEmanaged
                     {
                         for (int i = 0; i < (charTest.Length / 2); i++)
                         {
-                            if (charTest[i * 2] == Convert.ToByte('\n') &&
-                                charTest[(i - 1) * 2] != Convert.ToByte('\r'))
+                            if (charTest[i * 2] == '\n' &&
+                                charTest[(i - 1) * 2] != '\r')
                             {
                                 blnFF = false;
                                 break;

@@ -236,8 +236,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodeForPaper = JSE_Interface_GetLastError();
-                if (errCodeForPaper == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarBodypaper = value;
                     JSE_Interface_SetJobFeatureString((int)Feature.eBodyPaperSelection, mvarBodypaper);
@@ -256,8 +255,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodePlex = JSE_Interface_GetLastError();
-                if (errCodePlex == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarPlex = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.ePrintingModeSelection, mvarPlex);
@@ -276,8 +274,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodeCopy = JSE_Interface_GetLastError();
-                if (errCodeCopy == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarCopyCount = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.eCopyCount, mvarCopyCount);
@@ -298,8 +295,7 @@ namespace  JSEmanaged
             //0 -Single , 1 -Multiple
             set
             {
-                int errCodeDocExit = JSE_Interface_GetLastError();
-                if (errCodeDocExit == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarDoccumentExit = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.eDocumentExitSelection, mvarDoccumentExit);
@@ -320,8 +316,7 @@ namespace  JSEmanaged
             //0 -Single , 1 -Multiple
             set
             {
-                int errCodeStaple = JSE_Interface_GetLastError();
-                if (errCodeStaple == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarStaple = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.eStaplerSelection, mvarStaple);
@@ -341,8 +336,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodeSetColl = JSE_Interface_GetLastError();
-                if (errCodeSetColl == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarCollate = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.eCollateCheck, mvarCollate);
@@ -362,8 +356,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodeSetEmulation = JSE_Interface_GetLastError();
-                if (errCodeSetEmulation == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarEmulation = value;
                     JSE_Interface_SetJobFeatureValue((int)Feature.eJobEmulationType, mvarEmulation);
@@ -385,8 +378,7 @@ namespace  JSEmanaged
         {
             set
             {
-                int errCodeTileFor = JSE_Interface_GetLastError();
-                if (errCodeTileFor == 0)
+                if (JSE_Interface_GetLastError() == 0)
                 {
                     mvarTilteFor = value;
                     JSE_Interface_SetJobDocumentTitle(mvarTilteFor);
@@ -405,16 +397,14 @@ namespace  JSEmanaged
 
         public string GetJobTicket()
         {
-            int errCodeGetJob = JSE_Interface_GetLastError();  //geto JobTicket.  Get function
-            if (errCodeGetJob == 0)
+            if (JSE_Interface_GetLastError() == 0)  //geto JobTicket.  Get function
             {
                 int size = 0;
                 JSE_Interface_CreateJobTicket();
                 JSE_Interface_GetJobTicketSize(ref size);
                 StringBuilder sb = new StringBuilder(size);
                 JSE_Interface_GetJobTicket(sb, sb.Capacity);
-                string ticket = sb.ToString();
-                return ticket;
+                return sb.ToString();
             }
             else
             {
@@ -431,18 +421,7 @@ namespace  JSEmanaged
                                     int inPrecollated,
                                     int inPunchAllowed)
         {
-            int exist = 0;
-            bool added = false;
-            exist = JSE_Interface_AddPaperSizeExists(inPaperName, inSize, inColor, inWeight, inType, inMode, inPrecollated, inPunchAllowed);
-            if (exist == 1)  //existe
-            {
-                added = true;
-                return added;
-            }
-            else
-            {
-                return added;
-            }
+            return JSE_Interface_AddPaperSizeExists(inPaperName, inSize, inColor, inWeight, inType, inMode, inPrecollated, inPunchAllowed) == 1;
         }
         /// <summary>
         /// 0 Sucess
@@ -555,12 +534,11 @@ namespace  JSEmanaged
                                                     ref int outMeasureType,
                                                     ref string outPaperSzName)
         {
-            int exist = -1;
             StringBuilder outputW = new StringBuilder(1024);
             StringBuilder outputH = new StringBuilder(1024);
             StringBuilder outputS = new StringBuilder(1024);
-            exist = JSE_Interface_MGetPaperDisplaySizeFromDefFile(inIndex, outputW, outputH, ref outMeasureType, outputS);
-            outWidth = outputW.ToString(); ;
+            int exist = JSE_Interface_MGetPaperDisplaySizeFromDefFile(inIndex, outputW, outputH, ref outMeasureType, outputS);
+            outWidth = outputW.ToString();
             outHeight = outputH.ToString();
             outPaperSzName = outputS.ToString();
 
@@ -594,10 +572,9 @@ namespace  JSEmanaged
 
         public int GetWeightAttribute(int inIndex, ref string outWeight)
         {
-            int exist = -1;
             StringBuilder output = new StringBuilder(1024);
-            exist = JSE_Interface_GetWeightAttribute(inIndex, output);
-            outWeight = output.ToString(); ;
+            int exist = JSE_Interface_GetWeightAttribute(inIndex, output);
+            outWeight = output.ToString();
             return exist;
         }
 
@@ -609,10 +586,9 @@ namespace  JSEmanaged
 
         public int GetTypeAttribute(int inIndex, ref string outType)
         {
-            int exist = -1;
             StringBuilder output = new StringBuilder(1024);
-            exist = JSE_Interface_GetTypeAttribute(inIndex, output);
-            outType = output.ToString(); ;
+            int exist = JSE_Interface_GetTypeAttribute(inIndex, output);
+            outType = output.ToString();
             return exist;
         }
 
@@ -624,32 +600,26 @@ namespace  JSEmanaged
 
         public int GetColorAttribute(int inIndex, ref string outColor)
         {
-            int exist = -1;
             StringBuilder output = new StringBuilder(1024);
-            exist = JSE_Interface_GetColorAttribute(inIndex, output);
-            outColor = output.ToString(); ;
+            int exist = JSE_Interface_GetColorAttribute(inIndex, output);
+            outColor = output.ToString();
             return exist;
         }
 
 
         public bool DeleteAttribute(int inAttributeType, string inAttribute)
         {
-            bool del = false;
-            del = JSE_Interface_DeleteAttribute(inAttributeType, inAttribute);
-            return del;
+            return JSE_Interface_DeleteAttribute(inAttributeType, inAttribute);
         }
 
         public bool AddAttribute(int inAttributeType, string inAttribute)
         {
-            bool added = false;
-            added = JSE_Interface_AddAttribute(inAttributeType, inAttribute);
-            return added;
+            return JSE_Interface_AddAttribute(inAttributeType, inAttribute);
         }
 
         public bool LoadCatalogSafe(string inFileName)
         {
             int loaded = 0;
-            bool wasLoaded = false;
             int islash = inFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string folderName = islash >= 0 ? inFileName.Remove(islash, inFileName.Length - islash) : ".";
             string baseName = inFileName.Remove(0, islash + 1);
@@ -666,15 +636,7 @@ namespace  JSEmanaged
             {
                 loaded = JSE_Interface_LoadCatalogSafe(inFileName);
             }
-            if (loaded == 1)  //existe
-            {
-                wasLoaded = true;
-                return wasLoaded;
-            }
-            else
-            {
-                return wasLoaded;
-            }
+            return loaded == 1;
         }
 
         public bool IsFileWinCompatible(string inFileName)
@@ -747,18 +709,7 @@ namespace  JSEmanaged
         // </returns>
         public bool SavePaperDefinitions(string inFileName)
         {
-            int saved = 0;
-            bool wasSaved = false;
-            saved = JSE_Interface_SavePaperDefinitions(inFileName);
-            if (saved == 1)  //existe
-            {
-                wasSaved = true;
-                return wasSaved;
-            }
-            else
-            {
-                return wasSaved;
-            }
+            return JSE_Interface_SavePaperDefinitions(inFileName) == 1;
         }
 
         // <summary>
@@ -773,18 +724,7 @@ namespace  JSEmanaged
         // </returns>
         public bool DeletePaperIndexReferences(int inIndex)
         {
-            int pDeleted = 0;
-            bool wasDeleted = false;
-            pDeleted = JSE_Interface_DeletePaperIndexReferences(inIndex);
-            if (pDeleted == 1)  //existe
-            {
-                wasDeleted = true;
-                return wasDeleted;
-            }
-            else
-            {
-                return wasDeleted;
-            }
+            return JSE_Interface_DeletePaperIndexReferences(inIndex) == 1;
         }
 
         // <summary>
@@ -798,18 +738,7 @@ namespace  JSEmanaged
         // </returns>
         public bool DeletePaper(int inIndex)
         {
-            int pDeleted = 0;
-            bool wasDeleted = false;
-            pDeleted = JSE_Interface_DeletePaper(inIndex);
-            if (pDeleted == 1)  //existe
-            {
-                wasDeleted = true;
-                return wasDeleted;
-            }
-            else
-            {
-                return wasDeleted;
-            }
+            return JSE_Interface_DeletePaper(inIndex) == 1;
         }
 
         // <summary>
@@ -823,18 +752,7 @@ namespace  JSEmanaged
         // </returns>
         public bool SaveAttributes(string inFileName)
         {
-            int saved = 0;
-            bool wasSaved = false;
-            saved = JSE_Interface_SaveAttributes(inFileName);
-            if (saved == 1)  //existe
-            {
-                wasSaved = true;
-                return wasSaved;
-            }
-            else
-            {
-                return wasSaved;
-            }
+            return JSE_Interface_SaveAttributes(inFileName) == 1;
         }
 
         // <summary>
@@ -848,18 +766,7 @@ namespace  JSEmanaged
         // </returns>
         public bool SaveCatalog(string inFileName)
         {
-            int saved = 0;
-            bool wasSaved = false;
-            saved = JSE_Interface_SaveCatalog(inFileName);
-            if (saved == 1)  //existe
-            {
-                wasSaved = true;
-                return wasSaved;
-            }
-            else
-            {
-                return wasSaved;
-            }
+            return JSE_Interface_SaveCatalog(inFileName) == 1;
         }
 
         // <summary>
@@ -873,19 +780,7 @@ namespace  JSEmanaged
         // </returns>
         public bool SaveCatalogSafe(string inFileName)
         {
-            int saved = 0;
-            bool wasSaved = false;
-
-            saved = JSE_Interface_SaveCatalogSafe(inFileName);
-            if (saved == 1)  //existe
-            {
-                wasSaved = true;
-                return wasSaved;
-            }
-            else
-            {
-                return wasSaved;
-            }
+            return JSE_Interface_SaveCatalogSafe(inFileName) == 1;
         }
 
         // <summary>
@@ -905,18 +800,7 @@ namespace  JSEmanaged
         // </param>
         public bool AddPaperDefinition(float inWidth, float inHeight, int uom, string inPaperName)
         {
-            int added = 0;
-            bool wasAdded = false;
-            added = JSE_Interface_AddPaperDefinition(inWidth, inHeight, uom, inPaperName);
-            if (added == 1)  //existe
-            {
-                wasAdded = true;
-                return wasAdded;
-            }
-            else
-            {
-                return wasAdded;
-            }
+            return JSE_Interface_AddPaperDefinition(inWidth, inHeight, uom, inPaperName) == 1;
         }
 
         // <summary>
@@ -926,18 +810,7 @@ namespace  JSEmanaged
         // </param>
         public bool DeletePaperDefinition(int inIndex)
         {
-            int deleted = 0;
-            bool wasDeleted = false;
-            deleted = JSE_Interface_DeletePaperDefinition(inIndex);
-            if (deleted == 1)  //existe
-            {
-                wasDeleted = true;
-                return wasDeleted;
-            }
-            else
-            {
-                return wasDeleted;
-            }
+            return JSE_Interface_DeletePaperDefinition(inIndex) == 1;
         }
 
         public void GetDefault(out string outName)
@@ -949,18 +822,7 @@ namespace  JSEmanaged
 
         public bool SetDefaultPaper(string inName)
         {
-            int deleted = 0;
-            bool wasDeleted = false;
-            deleted = JSE_Interface_SetDefaultPaper(inName);
-            if (deleted == 1)  //existe
-            {
-                wasDeleted = true;
-                return wasDeleted;
-            }
-            else
-            {
-                return wasDeleted;
-            }
+            return JSE_Interface_SetDefaultPaper(inName) == 1;
         }
 
         public void SetSlipsFeature(int inPagePrintingMode, int inStartPage, int inEndPage, string inPaperName)
